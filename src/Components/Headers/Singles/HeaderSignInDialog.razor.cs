@@ -1,0 +1,7 @@
+using Microsoft.AspNetCore.Components;
+
+namespace veltaren.dk.BlazorUI.Components.Headers.Singles;
+
+public partial class HeaderSignInDialog : ComponentBase
+{
+}

@@ -1,0 +1,7 @@
+using Microsoft.AspNetCore.Components.Authorization;
+
+namespace veltaren.dk.BlazorUI.Layout;
+
+public partial class RegisterLayout
+{
+}

@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using System.Net.Http;
-using veltaren.dk.BlazorUI.Repositories.ProtectedApiRequest;
 
 namespace veltaren.dk.BlazorUI.Pages;
 

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Models.Contributor;
-using veltaren.dk.BlazorUI.Models.Users;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

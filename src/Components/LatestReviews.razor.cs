@@ -12,7 +12,6 @@ using AutoMapper;
 using Microsoft.JSInterop;
 using veltaren.dk.BlazorUI.Shared;
 using veltaren.dk.BlazorUI.Contracts;
-using veltaren.dk.BlazorUI.Models.Person;
 using veltaren.dk.BlazorUI.Models.Review;
 using System.Net.NetworkInformation;
 using Microsoft.AspNetCore.Components.WebAssembly.Http;

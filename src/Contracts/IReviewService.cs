@@ -9,10 +9,10 @@ namespace veltaren.dk.BlazorUI.Contracts
     public interface IReviewService
     {
         /// <summary>
-        /// The client call takes a nullable sort order, but this always passes a value; retriveNo
-        /// and datfromDate may be null.
+        /// The client call takes a nullable sort order, but this always passes a value;
+        /// noReviewsToRetrieve and fromDate may be null.
         /// </summary>
-        Task<System.Collections.Generic.List<ReviewVM>> GetReviewList(int? retriveNo, DateTime? datfromDate, bool sortOrder);
+        Task<System.Collections.Generic.List<ReviewVM>> GetReviewList(int? noReviewsToRetrieve, DateTime? fromDate, bool sortOrder);
         Task<AdminReviewViewVM> GetAdminReviewList();
         Task<ReviewVM> GetReview(int id);
         /// <summary>

@@ -1,6 +1,5 @@
 using veltaren.dk.BlazorUI.Components;
 using veltaren.dk.BlazorUI.Components.Headers;
-using veltaren.dk.BlazorUI.Components.Inputs;
 using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Services;
 using veltaren.dk.BlazorUI.Services.Base;

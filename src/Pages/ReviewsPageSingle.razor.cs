@@ -13,8 +13,6 @@ using Blazored.Toast.Services;
 using Blazored.Modal;
 using Blazored.Modal.Services;
 using veltaren.dk.BlazorUI.Contracts;
-using veltaren.dk.BlazorUI.Models.Club;
-using veltaren.dk.BlazorUI.Models.FacilityFeature;
 using veltaren.dk.BlazorUI.Models.Institution;
 using veltaren.dk.BlazorUI.Models.Review;
 using veltaren.dk.BlazorUI.Shared;

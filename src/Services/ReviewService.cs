@@ -103,5 +103,47 @@ namespace veltaren.dk.BlazorUI.Services
                 return ConvertApiExceptions<Guid>(ex);
             }
         }
+
+        public async Task<AdminReviewViewVM> GetAdminReviewList()
+        {
+            var reviews = _mapper.Map<List<ReviewVM>>(await _client.ReviewsAllAsync(null, null, true));
+            return new AdminReviewViewVM
+            {
+                PendingReviews = reviews.Where(r => r.Pending == true).ToList(),
+                ApprovedReviews = reviews.Where(r => r.Approved == true).ToList(),
+                RejectedReviews = reviews.Where(r => r.Rejected == true).ToList(),
+                CancelledReviews = reviews.Where(r => r.Cancelled == true).ToList()
+            };
+        }
+
+        public async Task<Response<Guid>> ApproveReview(int id, bool approved)
+        {
+            try
+            {
+                if (approved)
+                    await _client.ApproveReviewAsync(new ApproveReviewCommand { Id = id, Approved = true });
+                else
+                    await _client.RejectReviewAsync(new RejectReviewCommand { Id = id, Rejected = true });
+                return new Response<Guid> { Success = true };
+            }
+            catch (ApiException ex)
+            {
+                return ConvertApiExceptions<Guid>(ex);
+            }
+        }
+
+        public async Task<Response<Guid>> CancelReview(int id)
+        {
+            try
+            {
+                var review = await GetReview(id);
+                review.Cancelled = true;
+                return await UpdateReview(id, review);
+            }
+            catch (ApiException ex)
+            {
+                return ConvertApiExceptions<Guid>(ex);
+            }
+        }
     }
 }

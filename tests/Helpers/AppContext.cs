@@ -3,19 +3,28 @@ using Blazored.Toast;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Options;
+using veltaren.dk.BlazorUI.Configurations;
+using veltaren.dk.BlazorUI.Configurations.Poco;
+using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Providers;
+using veltaren.dk.BlazorUI.Services;
+using veltaren.dk.BlazorUI.Services.Base;
 using veltaren.dk.BlazorUI.Shared;
 
 namespace veltaren.dk.BlazorUI.Tests.Helpers;
 
 /// <summary>
 /// A bUnit context with the services registered as Program.cs registers them; pages open through
-/// the root component Page, as in the browser.
+/// the root component Page, as in the browser. The API is the stand-in server, hosted in process.
 /// </summary>
 public class AppContext : BunitContext
 {
     public LocalStorageInterop LocalStorage { get; }
+    public WebApplicationFactory<Api.Program> Api { get; } = new WebApplicationFactory<Api.Program>();
 
     public AppContext()
     {
@@ -29,6 +38,32 @@ public class AppContext : BunitContext
         Services.AddScoped<ApiAuthenticationStateProvider>();
         Services.AddScoped<AuthenticationStateProvider>(p => p.GetRequiredService<ApiAuthenticationStateProvider>());
         Services.AddScoped<PageHistoryState>();
+
+        var configuration = new ConfigurationBuilder().AddJsonFile("appsettings.json").Build();
+        Services.AddSingleton<IConfiguration>(configuration);
+        Services.AddScoped(sp => Api.CreateClient());
+        Services.AddScoped<IClient, Client>();
+        Services.AddAutoMapper(typeof(MapperConfig));
+        Services.Configure<OpenAISettings>(configuration.GetSection("OpenAISettings"));
+
+        Services.AddScoped<IAuthenticationService, AuthenticationService>();
+        Services.AddScoped<ICategoryService, CategoryService>();
+        Services.AddScoped<ICommentService, CommentService>();
+        Services.AddScoped<IContributorService, ContributorService>();
+        Services.AddScoped<IInstitutionService, InstitutionService>();
+        Services.AddScoped<IRatingService, RatingService>();
+        Services.AddScoped<IReviewService, ReviewService>();
+        Services.AddScoped<IHttpClientService, HttpClientService>();
+        Services.AddScoped<IOpenAITextService>(sp => new OpenAITextService(new HttpClient(), sp.GetRequiredService<IOptions<OpenAISettings>>()));
+    }
+
+    public T Get<T>() => Services.GetRequiredService<T>();
+
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        if (disposing)
+            Api.Dispose();
     }
 
     public NavigationManager Navigation => Services.GetRequiredService<NavigationManager>();

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Models.Institution;
-using veltaren.dk.BlazorUI.Models.Users;
 using Microsoft.AspNetCore.Authorization;
 using System.Net.Mail;
 using veltaren.dk.BlazorUI.Contracts;

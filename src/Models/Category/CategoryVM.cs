@@ -1,0 +1,9 @@
+namespace veltaren.dk.BlazorUI.Models.Category
+{
+    public class CategoryVM
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
+}

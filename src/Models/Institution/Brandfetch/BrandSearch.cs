@@ -1,0 +1,12 @@
+namespace veltaren.dk.BlazorUI.Models.Institution.Brandfetch
+{
+    /// <summary>
+    /// One hit of the brand-logo service's search.
+    /// </summary>
+    public class BrandSearch
+    {
+        public string BrandId { get; set; }
+        public string Name { get; set; }
+        public string Domain { get; set; }
+    }
+}

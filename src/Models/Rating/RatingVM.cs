@@ -1,0 +1,9 @@
+namespace veltaren.dk.BlazorUI.Models.Rating
+{
+    public class RatingVM
+    {
+        public int Id { get; set; }
+        public int? Grade { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace veltaren.dk.BlazorUI.Services.Base
+{
+    /// <summary>
+    /// The same fields as ContributorDto.
+    /// </summary>
+    public partial class CreateContributorCommand : ContributorDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace veltaren.dk.BlazorUI.Services.Base
+{
+    /// <summary>
+    /// The same fields as CategoryDto.
+    /// </summary>
+    public partial class UpdateCategoryCommand : CategoryDto
+    {
+    }
+}

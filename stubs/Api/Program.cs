@@ -10,11 +10,14 @@ public class Program
     {
         var builder = WebApplication.CreateBuilder(args);
         builder.Services.AddSingleton<Store>();
+        builder.Services.AddSingleton<Accounts>();
         builder.Services.AddCors(options => options.AddDefaultPolicy(policy => policy.AllowAnyOrigin().AllowAnyHeader().AllowAnyMethod()));
 
         var app = builder.Build();
         app.UseCors();
         DataRoutes.Map(app);
+        AuthRoutes.Map(app);
+        app.Services.GetRequiredService<Accounts>();
         app.Run();
     }
 }

@@ -10,6 +10,7 @@ using Microsoft.Extensions.Options;
 using veltaren.dk.BlazorUI.Configurations;
 using veltaren.dk.BlazorUI.Configurations.Poco;
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Models.Contributor;
 using veltaren.dk.BlazorUI.Providers;
 using veltaren.dk.BlazorUI.Services;
 using veltaren.dk.BlazorUI.Services.Base;
@@ -58,6 +59,22 @@ public class AppContext : BunitContext
     }
 
     public T Get<T>() => Services.GetRequiredService<T>();
+
+    public Api.User StandInUser(string email) => Api.Services.GetRequiredService<Api.Accounts>().ByEmail(email);
+
+    /// <summary>
+    /// Registers, confirms and signs in a user as the account pages do, and makes the contributor.
+    /// </summary>
+    public async Task<ContributorVM> SignUp(string userName, string password = "Hemmelig1")
+    {
+        var email = userName + "@example.dk";
+        var auth = Get<IAuthenticationService>();
+        var registration = await auth.RegisterAsync(userName, email, password, userName, "Jensen");
+        await Get<IContributorService>().CreateContributor(new ContributorVM { AspNetUserId = registration.UserId, Username = userName, FirstName = userName, LastName = "Jensen", Email = email });
+        await auth.EmailVerification(email, StandInUser(email).ConfirmToken);
+        await auth.AuthenticateAsync(email, password);
+        return await Get<IContributorService>().GetContributorByEmail(email);
+    }
 
     protected override void Dispose(bool disposing)
     {

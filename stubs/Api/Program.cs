@@ -17,6 +17,7 @@ public class Program
         app.UseCors();
         DataRoutes.Map(app);
         AuthRoutes.Map(app);
+        LookupRoutes.Map(app);
         app.Services.GetRequiredService<Accounts>();
         app.Run();
     }

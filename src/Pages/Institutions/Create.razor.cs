@@ -276,7 +276,7 @@ namespace veltaren.dk.BlazorUI.Pages.Institutions
             builder.OpenElement(4, "p");
             builder.AddAttribute(5, "class", "validation-error-message");
             builder.AddAttribute(6, CssScope);
-            builder.AddContent(7, _infoMessage);
+            builder.AddContent(7, Message);
             builder.CloseElement();
             builder.CloseElement();
 

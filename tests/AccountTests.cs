@@ -33,7 +33,7 @@ public class AccountTests : AppContext
         cut.Find("form").Submit();
 
         var contributors = Api.Services.GetRequiredService<global::Api.Store>().Table("contributors");
-        cut.WaitForAssertion(() => Assert.Contains(contributors, c => global::Api.Store.Text(c, "username") == "karen"), TimeSpan.FromSeconds(5));
+        cut.WaitForAssertion(() => Assert.Contains(contributors, c => global::Api.Store.Text(c, "username") == "karen"));
         Assert.Equal("karen", StandInUser("karen@example.dk").UserName);
     }
 

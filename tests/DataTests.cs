@@ -14,7 +14,7 @@ public class DataTests : AppContext
         var cut = Open("/");
 
         cut.Find("input.blazored-typeahead__input").Input("fjord");
-        var results = cut.WaitForElements(".blazored-typeahead__result", TimeSpan.FromSeconds(5));
+        var results = cut.WaitForElements(".blazored-typeahead__result");
         Assert.Single(results);
         Assert.Contains("Fjordnet A/S", results[0].TextContent);
 
@@ -31,7 +31,7 @@ public class DataTests : AppContext
         cut.WaitForAssertion(() => Assert.Equal("http://localhost/notfound", Navigation.Uri));
 
         cut.WaitForElement("input.blazored-typeahead__input").Input("zzz");
-        cut.WaitForAssertion(() => Assert.Contains("Desværre der var ingen resultater", cut.Markup), TimeSpan.FromSeconds(5));
+        cut.WaitForAssertion(() => Assert.Contains("Desværre der var ingen resultater", cut.Markup));
     }
 
     [Fact]
@@ -39,7 +39,7 @@ public class DataTests : AppContext
     {
         var cut = Render<LatestReviews>();
 
-        cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll(".review_listing").Count), TimeSpan.FromSeconds(5));
+        cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll(".review_listing").Count));
         var first = cut.FindAll(".review_listing")[0];
         Assert.Contains("God første samtale", first.TextContent);
         Assert.Contains("Nordlys Software ApS", first.TextContent);

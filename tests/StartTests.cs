@@ -30,13 +30,13 @@ public class StartTests : AppContext
     }
 
     [Fact]
-    public void Header_follows_the_route_on_navigation()
+    public void Header_follows_the_route_on_navigation_and_drops_a_trailing_id()
     {
-        var cut = Open("/confirminstitution");
-        Assert.Single(cut.FindComponents<HeaderWriteReview>());
+        var cut = Open("/gridlisting");
+        Assert.Single(cut.FindComponents<HeaderIn>());
 
-        Navigation.NavigateTo("/pricing");
-        cut.WaitForAssertion(() => Assert.Single(cut.FindComponents<HeaderFreeAccount>()));
+        Navigation.NavigateTo("/institution/reviewspage/1");
+        cut.WaitForAssertion(() => Assert.Single(cut.FindComponents<HeaderWriteReview>()));
 
         Navigation.NavigateTo("/About");
         cut.WaitForAssertion(() => Assert.Single(cut.FindComponents<Header>()));

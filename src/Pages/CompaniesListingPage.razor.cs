@@ -1,5 +1,6 @@
 using Blazored.Modal;
 using veltaren.dk.BlazorUI.Components;
+using veltaren.dk.BlazorUI.Layout.Components;
 using veltaren.dk.BlazorUI.Services;
 using veltaren.dk.BlazorUI.Shared;
 using Microsoft.AspNetCore.Components;

@@ -14,6 +14,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using veltaren.dk.BlazorUI.Components;
+using veltaren.dk.BlazorUI.Layout.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 
 namespace veltaren.dk.BlazorUI.Pages

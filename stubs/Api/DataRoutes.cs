@@ -81,24 +81,27 @@ public static class DataRoutes
 
     /// <summary>
     /// A review as the pages read it: with its rating, institution, contributor, comment,
-    /// requirement and category objects.
+    /// requirement and category objects, from their tables where the review links one.
     /// </summary>
     private static JsonObject Expand(Store store, JsonObject review)
     {
         var expanded = review.DeepClone().AsObject();
         foreach (var link in ReviewLinks)
-            expanded[link] = store.Find(link == "category" ? "categories" : link + "s", Int(review, link + "Id"))?.DeepClone();
+            if (store.Find(TableOf(link), Int(review, link + "Id")) is JsonObject linked)
+                expanded[link] = linked.DeepClone();
         return expanded;
     }
 
+    private static string TableOf(string link) => link == "category" ? "categories" : link + "s";
+
     /// <summary>
-    /// Stores the review's own fields and ids; the review text comes in the nested comment and is
-    /// kept as the review's comment.
+    /// Keeps what the review was sent; a nested object with an id links the review to that row.
+    /// The review text comes in the nested comment and is kept as the review's comment.
     /// </summary>
     private static void Save(Store store, JsonObject review, JsonObject body)
     {
         foreach (var (key, value) in body)
-            if (key != "id" && !ReviewLinks.Contains(key))
+            if (key != "id" && key != "comment")
                 review[key] = value?.DeepClone();
         foreach (var link in ReviewLinks)
             if (Int(review, link + "Id") == null && body[link] is JsonObject linked && Int(linked, "id") is int id and > 0)

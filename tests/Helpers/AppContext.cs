@@ -27,6 +27,12 @@ public class AppContext : BunitContext
     public LocalStorageInterop LocalStorage { get; }
     public WebApplicationFactory<Api.Program> Api { get; } = new WebApplicationFactory<Api.Program>();
 
+    static AppContext()
+    {
+        // The pages wait on the in-process API; a loaded machine needs more than the default second.
+        DefaultWaitTimeout = TimeSpan.FromSeconds(5);
+    }
+
     public AppContext()
     {
         JSInterop.Mode = JSRuntimeMode.Loose;

@@ -12,10 +12,9 @@ using Newtonsoft.Json;
 namespace veltaren.dk.BlazorUI.Layout.Components;
 
 /// <summary>
-/// A plain class, not a component, so the [Inject] attributes on these members are not filled in by
-/// Blazor.
+/// The category list; its view is AllCategories.razor.
 /// </summary>
-public class AllCategories
+public partial class AllCategories
 {
     [Inject]
     private Blazored.Toast.Services.IToastService toastService { get; set; } = null!;
@@ -34,4 +33,9 @@ public class AllCategories
     /// Left null until it is assigned; reading it first throws.
     /// </summary>
     public List<CategoryVM> categories { get; set; } = null!;
+
+    protected override async Task OnInitializedAsync()
+    {
+        categories = await CategoryService.GetCategoryList();
+    }
 }

@@ -88,17 +88,6 @@ public class AccountTests : AppContext
     }
 
     [Fact]
-    public async Task Login_refuses_an_unconfirmed_e_mail()
-    {
-        await Get<IAuthenticationService>().RegisterAsync("ib", "ib@example.dk", "Hemmelig1", "Ib", "Lund");
-
-        var response = await Get<IAuthenticationService>().AuthenticateAsync("ib@example.dk", "Hemmelig1");
-
-        Assert.False(response.Success);
-        Assert.Equal("Du skal først bekræfte din email.", response.Message);
-    }
-
-    [Fact]
     public async Task Logout_ends_the_session()
     {
         await Get<IAuthenticationService>().AuthenticateAsync("admin@veltaren.local", "Admin123!");

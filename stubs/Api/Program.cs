@@ -1,6 +1,5 @@
 // Stand-in for the backend REST API that can't be had here: the routes the app's Client calls,
 // working in memory on the data of seed.json.
-using System.Text.Json.Nodes;
 
 namespace Api;
 

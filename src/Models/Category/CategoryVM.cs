@@ -4,6 +4,5 @@ namespace veltaren.dk.BlazorUI.Models.Category
     {
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Description { get; set; }
     }
 }

@@ -4,7 +4,5 @@ namespace veltaren.dk.BlazorUI.Models.Comment
     {
         public int Id { get; set; }
         public string ReviewCommentary { get; set; }
-        public int? CommentVersion { get; set; }
-        public bool? Deactivated { get; set; }
     }
 }

@@ -4,6 +4,5 @@ namespace veltaren.dk.BlazorUI.Models.Rating
     {
         public int Id { get; set; }
         public int? Grade { get; set; }
-        public string Description { get; set; }
     }
 }

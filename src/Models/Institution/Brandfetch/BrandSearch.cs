@@ -6,7 +6,5 @@ namespace veltaren.dk.BlazorUI.Models.Institution.Brandfetch
     public class BrandSearch
     {
         public string BrandId { get; set; }
-        public string Name { get; set; }
-        public string Domain { get; set; }
     }
 }

@@ -17,27 +17,38 @@ var builder = WebAssemblyHostBuilder.CreateDefault(args);
 builder.RootComponents.Add<Page>("#app");
 builder.RootComponents.Add<HeadOutlet>("head::after");
 
-builder.Services.AddBlazoredLocalStorage();
-builder.Services.AddBlazoredToast();
-builder.Services.AddAuthorizationCore();
-builder.Services.AddScoped<ApiAuthenticationStateProvider>();
-builder.Services.AddScoped<AuthenticationStateProvider>(p => p.GetRequiredService<ApiAuthenticationStateProvider>());
-builder.Services.AddScoped<PageHistoryState>();
-
-builder.Services.AddScoped(sp => new HttpClient { BaseAddress = new Uri(builder.Configuration["ApiBaseUrl"]) });
-builder.Services.AddScoped<IClient, Client>();
-builder.Services.AddAutoMapper(typeof(MapperConfig));
-builder.Services.Configure<OpenAISettings>(builder.Configuration.GetSection("OpenAISettings"));
-
-builder.Services.AddScoped<IAuthenticationService, AuthenticationService>();
-builder.Services.AddScoped<ICategoryService, CategoryService>();
-builder.Services.AddScoped<ICommentService, CommentService>();
-builder.Services.AddScoped<IContributorService, ContributorService>();
-builder.Services.AddScoped<IInstitutionService, InstitutionService>();
-builder.Services.AddScoped<IRatingService, RatingService>();
-builder.Services.AddScoped<IReviewService, ReviewService>();
-builder.Services.AddScoped<IHttpClientService, HttpClientService>();
-// OpenAITextService changes the HttpClient it is given, so it gets one of its own.
-builder.Services.AddScoped<IOpenAITextService>(sp => new OpenAITextService(new HttpClient(), sp.GetRequiredService<IOptions<OpenAISettings>>()));
+Program.AddServices(builder.Services, builder.Configuration);
 
 await builder.Build().RunAsync();
+
+public partial class Program
+{
+    /// <summary>
+    /// Every service of the app, as the browser gets them.
+    /// </summary>
+    public static void AddServices(IServiceCollection services, IConfiguration configuration)
+    {
+        services.AddBlazoredLocalStorage();
+        services.AddBlazoredToast();
+        services.AddAuthorizationCore();
+        services.AddScoped<ApiAuthenticationStateProvider>();
+        services.AddScoped<AuthenticationStateProvider>(p => p.GetRequiredService<ApiAuthenticationStateProvider>());
+        services.AddScoped<PageHistoryState>();
+
+        services.AddScoped(sp => new HttpClient { BaseAddress = new Uri(configuration["ApiBaseUrl"]) });
+        services.AddScoped<IClient, Client>();
+        services.AddAutoMapper(typeof(MapperConfig));
+        services.Configure<OpenAISettings>(configuration.GetSection("OpenAISettings"));
+
+        services.AddScoped<IAuthenticationService, AuthenticationService>();
+        services.AddScoped<ICategoryService, CategoryService>();
+        services.AddScoped<ICommentService, CommentService>();
+        services.AddScoped<IContributorService, ContributorService>();
+        services.AddScoped<IInstitutionService, InstitutionService>();
+        services.AddScoped<IRatingService, RatingService>();
+        services.AddScoped<IReviewService, ReviewService>();
+        services.AddScoped<IHttpClientService, HttpClientService>();
+        // OpenAITextService changes the HttpClient it is given, so it gets one of its own.
+        services.AddScoped<IOpenAITextService>(sp => new OpenAITextService(new HttpClient(), sp.GetRequiredService<IOptions<OpenAISettings>>()));
+    }
+}

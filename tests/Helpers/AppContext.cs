@@ -1,20 +1,10 @@
-using Blazored.LocalStorage;
-using Blazored.Toast;
 using Bunit;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Options;
-using veltaren.dk.BlazorUI.Configurations;
-using veltaren.dk.BlazorUI.Configurations.Poco;
 using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Models.Contributor;
-using veltaren.dk.BlazorUI.Providers;
-using veltaren.dk.BlazorUI.Services;
-using veltaren.dk.BlazorUI.Services.Base;
-using veltaren.dk.BlazorUI.Shared;
 
 namespace veltaren.dk.BlazorUI.Tests.Helpers;
 
@@ -37,31 +27,12 @@ public class AppContext : BunitContext
     {
         JSInterop.Mode = JSRuntimeMode.Loose;
         LocalStorage = new LocalStorageInterop(JSInterop);
-        Services.AddBlazoredLocalStorage();
-        Services.AddBlazoredToast();
         foreach (var placeholder in Services.Where(s => s.ImplementationType?.Name.StartsWith("Placeholder") == true).ToList())
             Services.Remove(placeholder);
-        Services.AddAuthorizationCore();
-        Services.AddScoped<ApiAuthenticationStateProvider>();
-        Services.AddScoped<AuthenticationStateProvider>(p => p.GetRequiredService<ApiAuthenticationStateProvider>());
-        Services.AddScoped<PageHistoryState>();
-
         var configuration = new ConfigurationBuilder().AddJsonFile("appsettings.json").Build();
         Services.AddSingleton<IConfiguration>(configuration);
+        global::Program.AddServices(Services, configuration);
         Services.AddScoped(sp => Api.CreateClient());
-        Services.AddScoped<IClient, Client>();
-        Services.AddAutoMapper(typeof(MapperConfig));
-        Services.Configure<OpenAISettings>(configuration.GetSection("OpenAISettings"));
-
-        Services.AddScoped<IAuthenticationService, AuthenticationService>();
-        Services.AddScoped<ICategoryService, CategoryService>();
-        Services.AddScoped<ICommentService, CommentService>();
-        Services.AddScoped<IContributorService, ContributorService>();
-        Services.AddScoped<IInstitutionService, InstitutionService>();
-        Services.AddScoped<IRatingService, RatingService>();
-        Services.AddScoped<IReviewService, ReviewService>();
-        Services.AddScoped<IHttpClientService, HttpClientService>();
-        Services.AddScoped<IOpenAITextService>(sp => new OpenAITextService(new HttpClient(), sp.GetRequiredService<IOptions<OpenAISettings>>()));
     }
 
     public T Get<T>() => Services.GetRequiredService<T>();

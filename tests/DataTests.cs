@@ -45,6 +45,11 @@ public class DataTests : AppContext
         Assert.Contains("Nordlys Software ApS", first.TextContent);
         Assert.Contains("Mette", first.TextContent);
         Assert.Contains("Softwareudvikling", first.TextContent);
+
+        Thread.Sleep(1500);
+        var carouselStarts = JSInterop.Invocations.Count(i => i.Identifier == "initializeOwlCarousel");
+        Thread.Sleep(2500);
+        Assert.Equal(carouselStarts, JSInterop.Invocations.Count(i => i.Identifier == "initializeOwlCarousel"));
     }
 
     [Fact]

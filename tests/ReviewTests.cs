@@ -1,3 +1,4 @@
+using Blazored.Toast.Services;
 using Bunit;
 using veltaren.dk.BlazorUI.Contracts;
 using veltaren.dk.BlazorUI.Layout.Components;
@@ -22,9 +23,12 @@ public class ReviewTests : AppContext
         var cut = Open("/gridlisting");
         cut.WaitForAssertion(() => Assert.Equal(new[] { "God første samtale", "Langsommelig proces" }, Titles(cut)));
         cut.WaitForAssertion(() => Assert.Contains("IT-sikkerhed", cut.Find("select.wide").TextContent));
+        Assert.All(cut.FindAll("label > label[for]"), label => Assert.Equal(label.ParentElement.QuerySelector("input").Id, label.GetAttribute("for")));
 
         cut.InvokeAsync(() => cut.Find("#week").Change("week"));
         cut.WaitForAssertion(() => Assert.Equal(new[] { "God første samtale" }, Titles(cut)));
+        cut.InvokeAsync(() => cut.Find("#twostars").Change("twostars"));
+        cut.WaitForAssertion(() => Assert.Empty(Titles(cut)));
         cut.InvokeAsync(() => cut.Find("#all").Change("all"));
         cut.WaitForAssertion(() => Assert.Equal(2, Titles(cut).Length));
 
@@ -35,12 +39,32 @@ public class ReviewTests : AppContext
         cut.WaitForAssertion(() => Assert.Equal(new[] { "Langsommelig proces" }, Titles(cut)));
         cut.InvokeAsync(() => cut.Find("#fivestars").Change("fivestars"));
         cut.WaitForAssertion(() => Assert.Empty(Titles(cut)));
+        cut.FindAll("button").Single(b => b.TextContent == "Nulstil").Click();
+        cut.WaitForAssertion(() => Assert.Equal(2, Titles(cut).Length));
         cut.InvokeAsync(() => cut.Find("#allstars").Change("allstars"));
         cut.WaitForAssertion(() => Assert.Equal(2, Titles(cut).Length));
 
         cut.Find("input.blazored-typeahead__input").Input("nordlys");
         cut.WaitForElement(".blazored-typeahead__result").Click();
         cut.WaitForAssertion(() => Assert.Equal(new[] { "God første samtale" }, Titles(cut)));
+        cut.InvokeAsync(() => cut.Find("#twostars").Change("twostars"));
+        cut.WaitForAssertion(() => Assert.Empty(Titles(cut)));
+        cut.InvokeAsync(() => cut.Find("#allstars").Change("allstars"));
+        cut.WaitForAssertion(() => Assert.Equal(new[] { "God første samtale" }, Titles(cut)));
+    }
+
+    [Fact]
+    public async Task Review_text_keeps_its_markup_but_loses_scripts_wherever_it_is_shown()
+    {
+        var me = await SignUp("jens");
+        await Get<IReviewService>().CreateReview(new ReviewVM { Title = "Med script", InstitutionId = 3, ContributorId = me.Id, RatingId = 4, CategoryId = 1, DatePosted = DateTime.Now, Comment = new() { ReviewCommentary = "<p><b>Fin</b><img src=x onerror=alert(1)></p>" } });
+
+        foreach (var url in new[] { "/", "/gridlisting", "/institution/reviewspage/3", "/institution/reviewspagesingle/3", "/userdashboard" })
+        {
+            var page = Open(url);
+            page.WaitForAssertion(() => Assert.Contains("<b>Fin</b>", page.Markup));
+            Assert.DoesNotContain("onerror", page.Markup);
+        }
     }
 
     [Fact]
@@ -83,6 +107,27 @@ public class ReviewTests : AppContext
         Assert.Contains("tre samtaler", cut.Markup);
         Assert.Contains("Fjordnet A/S", cut.Markup);
         Assert.DoesNotContain("God første samtale", cut.Markup);
+
+        var missing = Open("/institution/reviewspagesingle/99");
+        missing.WaitForAssertion(() => Assert.Contains("Der er ikke angivet en anmeldelse", missing.Markup));
+    }
+
+    [Fact]
+    public async Task ReviewsPageSingle_offers_the_edit_only_to_the_author_and_shows_the_exact_average()
+    {
+        var me = await SignUp("ida");
+        await Get<IReviewService>().CreateReview(new ReviewVM { Title = "Min", InstitutionId = 3, ContributorId = me.Id, RatingId = 4, DatePosted = DateTime.Now, Comment = new() { ReviewCommentary = "<p>x</p>" } });
+        var skovbo = await Get<IInstitutionService>().GetInstitution(3);
+        skovbo.AverageRating = 3.5m;
+        await Get<IInstitutionService>().UpdateInstitution(3, skovbo);
+
+        var others = Open("/institution/reviewspagesingle/2");
+        others.WaitForAssertion(() => Assert.Contains("Har du søgt en IT-stilling hos", others.Markup));
+        Assert.DoesNotContain("Du har allerede lavet en anmeldelse", others.Markup);
+
+        var mine = Open("/institution/reviewspagesingle/3");
+        mine.WaitForAssertion(() => Assert.Contains("Du har allerede lavet en anmeldelse", mine.Markup));
+        Assert.Contains("3.50 - baseret på 1 anmeldelse", mine.Markup);
     }
 
     [Fact]
@@ -155,6 +200,13 @@ public class ReviewTests : AppContext
         Assert.Equal("Ny titel", saved.Title);
         Assert.Equal(5, saved.Rating.Grade);
         Assert.Equal("<p>Ny tekst</p>", saved.Comment.ReviewCommentary);
+
+        var refused = new TaskCompletionSource();
+        Get<IToastService>().OnShow += (_, _, _) => refused.TrySetResult();
+        var foreign = Open("/reviews/edit/1");
+        await refused.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        foreign.WaitForAssertion(() => Assert.Contains("Du har ikke rettigheder til at ændre denne anmeldelse!", foreign.Markup));
+        Assert.Empty(foreign.FindAll(".write_review form"));
     }
 
     [Fact]

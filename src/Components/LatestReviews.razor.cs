@@ -12,6 +12,7 @@ using AutoMapper;
 using Microsoft.JSInterop;
 using veltaren.dk.BlazorUI.Shared;
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using veltaren.dk.BlazorUI.Models.Review;
 using System.Net.NetworkInformation;
 using Microsoft.AspNetCore.Components.WebAssembly.Http;
@@ -65,8 +66,12 @@ namespace veltaren.dk.BlazorUI.Components
             {
                 await Task.Delay(1000);
                 await JSRuntime.InvokeVoidAsync("initializeOwlCarousel");
-                displaySpinner = false;
-                StateHasChanged();
+                // Re-render once, when the spinner gives way to the reviews
+                if (displaySpinner)
+                {
+                    displaySpinner = false;
+                    StateHasChanged();
+                }
 
             }
 
@@ -135,12 +140,12 @@ namespace veltaren.dk.BlazorUI.Components
                     {
                         builder.AddMarkupContent(20, "<i class=\"icon_star\"></i>");
                     }
-                    for (int i = roundedRating; i < 5; i++)
+                    for (int i = Math.Max(roundedRating, 1); i < 5; i++)
                     {
                         builder.AddMarkupContent(21, "<i class=\"icon_star empty\"></i>");
                     }
                     builder.OpenElement(22, "em");
-                    builder.AddContent(23, roundedRating.ToString("0.00"));
+                    builder.AddContent(23, (review?.Institution?.AverageRating ?? 0m).ToString("0.00"));
                     builder.CloseElement();
                     builder.CloseElement();
 
@@ -168,11 +173,11 @@ namespace veltaren.dk.BlazorUI.Components
                     var commentary = review?.Comment?.ReviewCommentary;
                     if (commentary?.Length > 60)
                     {
-                        builder.AddContent(36, (MarkupString)(commentary.Substring(0, 60) + "..."));
+                        builder.AddContent(36, SafeHtml.Markup(commentary.Substring(0, 60) + "..."));
                     }
                     else
                     {
-                        builder.AddContent(37, (MarkupString)commentary);
+                        builder.AddContent(37, SafeHtml.Markup(commentary));
                     }
                     builder.CloseElement();
 

@@ -1,4 +1,5 @@
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using Microsoft.AspNetCore.Components;
 using veltaren.dk.BlazorUI.Models.Review;
 using Microsoft.JSInterop;
@@ -123,6 +124,9 @@ namespace veltaren.dk.BlazorUI.Pages
             selectedDate = null;
             selectedSort = null;
             selectedStar = null;
+            fromDate = DateTime.Now.AddYears(-5);
+            sortOrder = true;
+            await ResetRadioBtns();
         }
         #endregion
 
@@ -167,9 +171,21 @@ namespace veltaren.dk.BlazorUI.Pages
         private async Task LoadDataAsync(int retriveNo, DateTime fromDate, bool sortOrder)
         {
             // Load data here
-            ReviewList = await reviewService.GetReviewList(retriveNo, fromDate, sortOrder);
+            ReviewList = await GetReviews(retriveNo, fromDate, sortOrder);
 
             await ReviewOrderDesc();
+        }
+
+        /// <summary>
+        /// The reviews of the selected institution from the date, else the reviews of all institutions
+        /// </summary>
+        private async Task<List<ReviewVM>> GetReviews(int retriveNo, DateTime fromDate, bool sortOrder)
+        {
+            if (selectedInstitution == null)
+                return await reviewService.GetReviewList(retriveNo, fromDate, sortOrder);
+
+            var reviews = await reviewService.GetReviewsWithDetailsByInstitution(selectedInstitution.Id);
+            return reviews.Where(r => r.DatePosted >= fromDate).ToList();
         }
 
         #region Review Filter methods
@@ -181,6 +197,7 @@ namespace veltaren.dk.BlazorUI.Pages
         private async Task ReviewGetAll()
         {
             sortOrder = true;
+            fromDate = DateTime.Now.AddYears(-5);
 
             await LoadDataAsync(retriveNo, fromDate, sortOrder);
         }
@@ -214,7 +231,7 @@ namespace veltaren.dk.BlazorUI.Pages
         private async Task ReviewOrderLastWeek()
         {
             sortOrder = true;
-            var fromDate = DateTime.Now.AddDays(-7);
+            fromDate = DateTime.Now.AddDays(-7);
 
             await LoadDataAsync(retriveNo, fromDate, sortOrder);
             StateHasChanged();
@@ -226,7 +243,7 @@ namespace veltaren.dk.BlazorUI.Pages
         private async Task ReviewOrderLastMonth()
         {
             sortOrder = false;
-            var fromDate = DateTime.Now.AddDays(-30);
+            fromDate = DateTime.Now.AddDays(-30);
 
             await LoadDataAsync(retriveNo, fromDate, sortOrder);
             StateHasChanged();
@@ -237,7 +254,7 @@ namespace veltaren.dk.BlazorUI.Pages
         private async Task HandleAllRadioChange()
         {
             await ResetRadioBtns();
-            await LoadDataAsync(19, DateTime.Now.AddYears(-1), true);
+            await LoadDataAsync(retriveNo, fromDate, sortOrder);
         }
 
         private async Task HandleFiveRadioChange()
@@ -307,7 +324,7 @@ namespace veltaren.dk.BlazorUI.Pages
 
             if (ratingValues.All(value => value == null))
             {
-                ReviewList = await reviewService.GetReviewList(retriveNo, fromDate, sortOrder); // Load all reviews
+                ReviewList = await GetReviews(retriveNo, fromDate, sortOrder); // Load all reviews of the chosen institution and dates
                 StateHasChanged();
                 return;
             }
@@ -490,7 +507,7 @@ namespace veltaren.dk.BlazorUI.Pages
             RenderRadioOption(builder, 70, "container_radio_sort", "latest", "sort_filters_listing", "*", selectedSort == "latest", HandleSortChange,
                 "<label for=\"latest\">Seneste</label>\r\n<span class=\"checkmark\"></span>");
             RenderRadioOption(builder, 71, "container_radio_sort", "oldest", "sort_filters_listing", "*", selectedSort == "oldest", HandleSortChange,
-                "<label for=\"month\">Ældste</label>\r\n<span class=\"checkmark\"></span>");
+                "<label for=\"oldest\">Ældste</label>\r\n<span class=\"checkmark\"></span>");
             builder.CloseElement();
             builder.CloseElement();
             builder.CloseElement();
@@ -572,7 +589,7 @@ namespace veltaren.dk.BlazorUI.Pages
                     {
                         builder.AddMarkupContent(113, "<i class=\"icon_star\"></i>");
                     }
-                    for (int star = grade; star < 5; star++)
+                    for (int star = Math.Max(grade, 1); star < 5; star++)
                     {
                         builder.AddMarkupContent(114, "<i class=\"icon_star empty\"></i>");
                     }
@@ -607,11 +624,11 @@ namespace veltaren.dk.BlazorUI.Pages
                     builder.OpenElement(130, "p");
                     if (review != null && review.Comment?.ReviewCommentary.Length > 120)
                     {
-                        builder.AddContent(131, (MarkupString)(review?.Comment?.ReviewCommentary?.Substring(0, 120) + "..."));
+                        builder.AddContent(131, SafeHtml.Markup(review?.Comment?.ReviewCommentary?.Substring(0, 120) + "..."));
                     }
                     else
                     {
-                        builder.AddContent(132, (MarkupString)review?.Comment?.ReviewCommentary);
+                        builder.AddContent(132, SafeHtml.Markup(review?.Comment?.ReviewCommentary));
                     }
                     builder.CloseElement();
 
@@ -677,7 +694,7 @@ namespace veltaren.dk.BlazorUI.Pages
 
         private void RenderStarOption(RenderTreeBuilder builder, int sequence, string value, string dataFilter, string label, int starCount, string starColor)
         {
-            var labelMarkup = "<label for=\"month\">" + label + "</label>\r\n<span class=\"checkmark\"></span>";
+            var labelMarkup = "<label for=\"" + value + "\">" + label + "</label>\r\n<span class=\"checkmark\"></span>";
             for (int star = 0; star < starCount; star++)
             {
                 labelMarkup += "\r\n<i class=\"icon_star\" style=\"color:" + starColor + "\"></i>";

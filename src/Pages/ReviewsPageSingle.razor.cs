@@ -13,10 +13,12 @@ using Blazored.Toast.Services;
 using Blazored.Modal;
 using Blazored.Modal.Services;
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using veltaren.dk.BlazorUI.Models.Institution;
 using veltaren.dk.BlazorUI.Models.Review;
 using veltaren.dk.BlazorUI.Shared;
 using veltaren.dk.BlazorUI.Models.Contributor;
+using veltaren.dk.BlazorUI.Services.Base;
 
 namespace veltaren.dk.BlazorUI.Pages
 {
@@ -52,9 +54,19 @@ namespace veltaren.dk.BlazorUI.Pages
             // Add current page to history
             pageHistoryState.AddPageToHistory(navigationManager.Uri);
 
-            _review = await _reviewsService.GetReview(reviewId);
-            _institution = await _institutionService.GetInstitution(_review.InstitutionId.Value);
-            _reviewList = await _reviewsService.GetReviewsWithDetailsByInstitution(_review.InstitutionId.Value);
+            try
+            {
+                _review = await _reviewsService.GetReview(reviewId);
+            }
+            catch (ApiException)
+            {
+                // No review with this id: the page says so
+            }
+            if (_review?.InstitutionId != null)
+            {
+                _institution = await _institutionService.GetInstitution(_review.InstitutionId.Value);
+                _reviewList = await _reviewsService.GetReviewsWithDetailsByInstitution(_review.InstitutionId.Value);
+            }
             _contributor = await GetContributorData();
             displaySpinner = false;
             StateHasChanged();
@@ -177,7 +189,7 @@ namespace veltaren.dk.BlazorUI.Pages
             {
                 builder.AddMarkupContent(sequence + 1, "<i class=\"icon_star\" b-7sm3bcudeh></i>");
             }
-            for (var i = stars; i < 5; i++)
+            for (var i = Math.Max(stars, 1); i < 5; i++)
             {
                 builder.AddMarkupContent(sequence + 2, "<i class=\"icon_star empty\" b-7sm3bcudeh></i>");
             }
@@ -220,7 +232,7 @@ namespace veltaren.dk.BlazorUI.Pages
                 AddStars(builder, 29, averageRating);
                 builder.OpenElement(32, "em");
                 builder.AddAttribute(33, CssScope);
-                builder.AddContent(34, averageRating.ToString("0.00"));
+                builder.AddContent(34, _institution.AverageRating.GetValueOrDefault().ToString("0.00"));
                 builder.AddMarkupContent(35, " - baseret på ");
                 builder.AddContent(36, _reviewList.Count);
                 builder.AddContent(37, " anmeldels");
@@ -286,7 +298,7 @@ namespace veltaren.dk.BlazorUI.Pages
 
                 builder.OpenElement(95, "p");
                 builder.AddAttribute(96, CssScope);
-                builder.AddContent(97, (MarkupString)_review.Comment.ReviewCommentary);
+                builder.AddContent(97, SafeHtml.Markup(_review.Comment.ReviewCommentary));
                 builder.CloseElement();
                 builder.AddMarkupContent(98, " ");
 
@@ -378,7 +390,7 @@ namespace veltaren.dk.BlazorUI.Pages
                 return;
             }
 
-            if (_review != null && _review.Id != 0)
+            if (_review != null && _review.Id != 0 && _review.ContributorId == _contributor?.Id)
             {
                 builder.OpenElement(176, "div");
                 builder.AddAttribute(177, CssScope);

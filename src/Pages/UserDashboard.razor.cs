@@ -1,6 +1,7 @@
 namespace veltaren.dk.BlazorUI.Pages;
 
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using veltaren.dk.BlazorUI.Models.Category;
 using veltaren.dk.BlazorUI.Models.Contributor;
 using veltaren.dk.BlazorUI.Models.Institution;
@@ -72,6 +73,10 @@ public class UserDashboard : ComponentBase
         {
             reviews = await reviewService.GetReviewsWithDetailsByContributor(_contributor.Id);
         }
+        else
+        {
+            reviews = new List<ReviewVM>();
+        }
     }
 
 
@@ -109,6 +114,11 @@ public class UserDashboard : ComponentBase
             toastService.ShowSuccess("Review slettet");
             reviews = await reviewService.GetReviewsWithDetailsByContributor(_contributor.Id);
             StateHasChanged();
+        }
+        else
+        {
+            review.Deactivated = false;
+            toastService.ShowError(response.Message);
         }
     }
 
@@ -201,12 +211,12 @@ public class UserDashboard : ComponentBase
                 {
                     builder.AddMarkupContent(43, "<i class=\"icon_star\"></i>");
                 }
-                for (int empty = rating; empty < 5; empty++)
+                for (int empty = Math.Max(rating, 1); empty < 5; empty++)
                 {
                     builder.AddMarkupContent(44, "<i class=\"icon_star empty\"></i>");
                 }
                 builder.OpenElement(45, "em");
-                builder.AddContent(46, rating.ToString("0.00"));
+                builder.AddContent(46, (review?.Institution?.AverageRating ?? 0).ToString("0.00"));
                 builder.AddContent(47, "/5.00");
                 builder.CloseElement();
                 builder.CloseElement();
@@ -230,11 +240,11 @@ public class UserDashboard : ComponentBase
                 builder.OpenElement(57, "p");
                 if (review?.Comment?.ReviewCommentary?.Length > 120)
                 {
-                    builder.AddContent(58, (MarkupString)(review?.Comment?.ReviewCommentary?.Substring(0, 120) + "..."));
+                    builder.AddContent(58, SafeHtml.Markup(review?.Comment?.ReviewCommentary?.Substring(0, 120) + "..."));
                 }
                 else
                 {
-                    builder.AddContent(59, (MarkupString)review?.Comment?.ReviewCommentary);
+                    builder.AddContent(59, SafeHtml.Markup(review?.Comment?.ReviewCommentary));
                 }
                 builder.CloseElement();
 

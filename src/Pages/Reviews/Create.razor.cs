@@ -145,7 +145,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
                 }
                 else
                 {
-                    toastService.ShowError(_notFoundContributorMessage);
+                    toastService.ShowError("Den valgte virksomhed eller institution er ikke fundet i vores system.");
                     _isButtonDisabled = true;
                 }
             }
@@ -371,6 +371,10 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
                 //For console logging/toast
                 _institution = selectedInstitution;
                 //END
+
+                // Without a contributor (the lookup failed at start) no review can be made
+                if (_contributor == null)
+                    return;
 
                 var getReview = await reviewService.GetReviewOfInstitutionByContributor(_contributor.Id, institution.Id);
 

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using veltaren.dk.BlazorUI.Models.Review;
 using veltaren.dk.BlazorUI.Shared;
 
@@ -51,7 +52,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
             builder.AddContent(8, "Anmeldelse");
             builder.CloseElement();
             builder.OpenElement(9, "dd");
-            builder.AddContent(10, (MarkupString)(review.Comment?.ReviewCommentary ?? string.Empty));
+            builder.AddContent(10, SafeHtml.Markup(review.Comment?.ReviewCommentary));
             builder.CloseElement();
             builder.CloseElement();
 

@@ -12,6 +12,7 @@ using System.Linq.Expressions;
 using System.Security.Claims;
 using Blazored.Toast.Configuration;
 using veltaren.dk.BlazorUI.Contracts;
+using veltaren.dk.BlazorUI.Helpers;
 using veltaren.dk.BlazorUI.Models.Category;
 using veltaren.dk.BlazorUI.Models.Comment;
 using veltaren.dk.BlazorUI.Models.Contributor;
@@ -98,7 +99,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
             await RestoreRating(reviewVM.Rating.Grade);
             _ratingSelected = reviewVM.Rating.Grade;
 
-            if (_dbContributor is null || _identityUserEmail?.ToLower().Trim() != _dbContributor.Email?.ToLower().Trim())
+            if (_dbContributor is null || (reviewVM.ContributorId != _dbContributor.Id && !_user.IsInRole(Roles.Administrator)))
             {
                 toastService.ShowError("Du har ikke rettigheder til at redigere denne anmeldelse!");
                 this.displayEditForm = false;
@@ -290,7 +291,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
                 builder.AddComponentParameter(31, nameof(EditForm.ChildContent), (RenderFragment<EditContext>)(context => BuildFormContent));
                 builder.CloseComponent();
             }
-            else
+            else if (reviewVM.Id != 0)
             {
                 builder.OpenElement(225, "div");
                 builder.AddAttribute(226, "class", "create-review-header");
@@ -425,7 +426,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
             builder.AddComponentParameter(187, "Placeholder", "Opdater din anmeldelse herinde");
             builder.AddComponentParameter(188, "ToolbarContent", (RenderFragment)BuildToolbarContent);
             builder.AddComponentParameter(220, "EditorContent", (RenderFragment)(editorBuilder =>
-                editorBuilder.AddContent(221, (MarkupString)reviewVM.Comment.ReviewCommentary)));
+                editorBuilder.AddContent(221, SafeHtml.Markup(reviewVM.Comment.ReviewCommentary))));
             builder.AddComponentReferenceCapture(222, value => textEditor = (BlazoredTextEditor)value);
             builder.CloseComponent();
             builder.CloseElement();

@@ -77,6 +77,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
             if (response.Success)
             {
                 ToastService.ShowSuccess("Review deleted successfully");
+                Message = string.Empty;
                 // Re-runs the initial load to fetch the list again with the same count, start date
                 // and sort flag, so the deleted row disappears; the list is replaced, not edited
                 // in place.
@@ -85,8 +86,7 @@ namespace veltaren.dk.BlazorUI.Pages.Reviews
             else
             {
                 // On failure the list is left as it was and the text is shown in the red alert
-                // box; Message is never cleared, so a later successful delete still shows the old
-                // error.
+                // box until a later delete succeeds.
                 Message = response.Message;
             }
         }

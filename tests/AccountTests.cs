@@ -119,6 +119,7 @@ public class AccountTests : AppContext
         wrong.WaitForAssertion(() => Assert.Contains("Der gik noget galt desværre", wrong.Markup));
 
         var reset = Open($"/resetpassword/lis@example.dk/{token}");
+        Assert.All(reset.FindAll("#Password, #ConfirmPassword"), input => Assert.Equal("password", input.GetAttribute("type")));
         reset.Find("#Password").Change("Ny12345");
         reset.Find("#ConfirmPassword").Change("Ny12345");
         reset.Find("form").Submit();

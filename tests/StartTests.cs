@@ -86,5 +86,6 @@ public class StartTests : AppContext
         history.AddPageToHistory("/c");
         Assert.True(history.CanGoBack());
         Assert.Equal("/b", history.GetGoNStepsBackPage(2));
+        Assert.Equal("/b", history.GetGoBackPage());
     }
 }

@@ -4,7 +4,7 @@ using System;
 
 namespace veltaren.dk.BlazorUI.Components
 {
-    public class BodyIdHandler : ComponentBase
+    public class BodyIdHandler : ComponentBase, IDisposable
     {
         [Inject]
         private IJSRuntime JSRuntime { get; set; }

@@ -39,7 +39,7 @@ namespace veltaren.dk.BlazorUI.Components
 
         protected async Task<IEnumerable<InstitutionVM>> SearchInstitutions(string searchText)
         {
-            if (string.IsNullOrWhiteSpace(searchText)) return null;
+            if (string.IsNullOrWhiteSpace(searchText)) return new List<InstitutionVM>();
             return await InstitutionService.SearchInstitutions(searchText);
         }
 

@@ -25,10 +25,10 @@ namespace veltaren.dk.BlazorUI.Pages
         private const string LinksMarkup = "<div class=\"bg_color_1\"><div class=\"container margin_60_35\"><div class=\"row\"><div class=\"col-lg-4\"><a href=\"/\" class=\"boxed_list\"><i class=\"pe-7s-home\"></i>\r\n                        <h4>Forside</h4>\r\n                        <p>Gå til forsiden</p></a></div>\r\n                <div class=\"col-lg-4\"><a href=\"reviews/create\" class=\"boxed_list\"><i class=\"pe-7s-file\"></i>\r\n                        <h4>Lav anmeldelse</h4>\r\n                        <p>Lav anmeldelse af en virksomhed og hjælp andre</p></a></div>\r\n                <div class=\"col-lg-4\"><a href=\"/gridlisting\" class=\"boxed_list\"><i class=\"pe-7s-news-paper\"></i>\r\n                        <h4>Læs anmeldelser</h4>\r\n                        <p>Læs andres anmeldelser</p></a></div></div></div></div>";
 
         /// <summary>
-        /// Starts false, so the error markup is what appears on any render before verification
-        /// finishes. A slow call therefore shows the error briefly before success.
+        /// Starts null, so neither the success nor the error markup appears on a render before
+        /// verification finishes.
         /// </summary>
-        private bool _isVerified = false;
+        private bool? _isVerified = null;
 
         [Inject]
         public NavigationManager NavigationManager { get; set; }
@@ -99,13 +99,13 @@ namespace veltaren.dk.BlazorUI.Pages
             OpenDiv(builder, 8, "class", "col-md-5");
             OpenDiv(builder, 10, "id", "confirm");
 
-            if (_isVerified)
+            if (_isVerified == true)
             {
                 builder.AddMarkupContent(12, SuccessIconMarkup);
                 builder.AddMarkupContent(13, SuccessTitleMarkup);
                 builder.AddMarkupContent(14, SuccessTextMarkup);
             }
-            else
+            else if (_isVerified == false)
             {
                 builder.AddMarkupContent(15, ErrorIconMarkup);
                 builder.AddMarkupContent(16, ErrorTitleMarkup);

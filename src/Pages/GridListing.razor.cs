@@ -352,7 +352,7 @@ namespace veltaren.dk.BlazorUI.Pages
         {
             if (string.IsNullOrWhiteSpace(searchText))
             {
-                return null;
+                return new List<InstitutionVM>();
             }
             else
             {

@@ -34,7 +34,7 @@ namespace veltaren.dk.BlazorUI.Pages
         {
             if (string.IsNullOrWhiteSpace(searchText))
             {
-                return null;
+                return new List<InstitutionVM>();
             }
             return await InstitutionService.SearchInstitutions(searchText);
         }

@@ -96,11 +96,16 @@ namespace veltaren.dk.BlazorUI.Pages
           Deactivated = false
         };
 
-        // Not awaited, so the success toast and redirect go ahead even if creating the contributor
-        // fails, and a failure here is never shown.
-        contributorService.CreateContributor(contr);
+        // Awaited, so a failure to create the contributor is shown instead of the success toast.
+        var created = await contributorService.CreateContributor(contr);
+        if (!created.Success)
+        {
+          Message = "Error: " + created.Message;
+          DisplaySendButton = true;
+          return;
+        }
 
-        DisplaySendButton = true;
+        DisplaySendButton = false;
         // The 2-second and 5-second waits give about 7 seconds before leaving for the start page,
         // so the toast can be read.
         await DelayInSeconds(2);

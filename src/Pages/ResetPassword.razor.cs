@@ -237,8 +237,8 @@ namespace veltaren.dk.BlazorUI.Pages
             builder.AddAttribute(8, "class", "form-control");
             builder.AddAttribute(9, "id", id);
             builder.AddAttribute(10, "MaxLength", "500");
-            // The input type is text, so both password entries are displayed in plain characters.
-            builder.AddAttribute(11, "type", "text");
+            // The input type is password, so both password entries are masked.
+            builder.AddAttribute(11, "type", "password");
             builder.AddAttribute(12, "placeholder", placeholder);
             builder.AddAttribute(13, "Value", value);
             builder.AddAttribute(14, "ValueChanged", EventCallback.Factory.Create<string>(this, setValue));

@@ -315,7 +315,7 @@ namespace veltaren.dk.BlazorUI.Pages
 						formBuilder.OpenElement(102, "a");
 						formBuilder.AddAttribute(103, "class", "btn_1 add_top_15");
 						formBuilder.AddAttribute(104, "href", "#0");
-						formBuilder.AddAttribute(105, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleValidSubmit));
+						formBuilder.AddAttribute(105, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => editContext.Validate() ? HandleValidSubmit() : Task.CompletedTask));
 						formBuilder.AddContent(106, "Gem instillinger");
 						formBuilder.CloseElement();
 						formBuilder.CloseElement();

@@ -44,10 +44,10 @@ namespace veltaren.dk.BlazorUI.Services
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _httpClient.PostAsync(_apiUrl, content);
+            // An error status, such as unauthorized or rate limited, is reported as such.
+            response.EnsureSuccessStatusCode();
             string s = await response.Content.ReadAsStringAsync();
             dynamic result = JsonConvert.DeserializeObject<dynamic>(s);
-            // There is no status check. An error body has no choices, so this line throws instead
-            // of returning text.
             string message = result.choices[0].message.content.ToString();
 
             return message;

@@ -29,8 +29,8 @@ namespace veltaren.dk.BlazorUI.Shared
             if (previousPages.Count <= 1)
                 return previousPages.FirstOrDefault();
 
-            // Returns the last entry added, which may be the current page itself.
-            return previousPages.ElementAt(previousPages.Count - 1);
+            // The last entry added is the current page itself, so the one before it is returned.
+            return previousPages.ElementAt(previousPages.Count - 2);
         }
 
         public string GetGoNStepsBackPage(int steps)

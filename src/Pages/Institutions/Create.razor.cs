@@ -119,9 +119,8 @@ namespace veltaren.dk.BlazorUI.Pages.Institutions
         public string Message { get; private set; }
 
         /// <summary>
-        /// Every response disables the button, success or failure, so a second attempt needs the
-        /// page to be loaded again. Message is set even on success, after navigation has already
-        /// been requested.
+        /// A success disables the button; after a failure the reason is shown and the form can be
+        /// sent again. Message is set even on success, after navigation has already been requested.
         /// </summary>
         private async Task CreateInstitution()
         {
@@ -131,7 +130,7 @@ namespace veltaren.dk.BlazorUI.Pages.Institutions
                 navigationManager.NavigateTo("/confirminstitution");
             }
             Message = response.Message;
-            _isButtonDisabled = true;
+            _isButtonDisabled = response.Success;
         }
 
         /// <summary>

@@ -73,14 +73,14 @@ public class AccountTests : AppContext
     public async Task Login_shows_the_error_for_a_wrong_password_and_signs_in_with_the_right_one()
     {
         var cut = Open("/login");
-        cut.Find("#email").Change("admin@veltaren.local");
-        cut.Find("#password").Change("forkert");
-        cut.Find("form").Submit();
+        await cut.InvokeAsync(() => cut.Find("#email").Change("admin@veltaren.local"));
+        await cut.InvokeAsync(() => cut.Find("#password").Change("forkert"));
+        await cut.InvokeAsync(() => cut.Find("form").Submit());
         cut.WaitForAssertion(() => Assert.Contains("Error: Forkert email eller password.", cut.Markup));
         Assert.False(await SignedIn());
 
-        cut.Find("#password").Change("Admin123!");
-        cut.Find("form").Submit();
+        await cut.InvokeAsync(() => cut.Find("#password").Change("Admin123!"));
+        await cut.InvokeAsync(() => cut.Find("form").Submit());
         cut.WaitForAssertion(() => Assert.Equal("http://localhost/", Navigation.Uri));
         Assert.True(LocalStorage.Items.ContainsKey("token"));
         Assert.True(await SignedIn());

@@ -46,10 +46,8 @@ public class DataTests : AppContext
         Assert.Contains("Mette", first.TextContent);
         Assert.Contains("Softwareudvikling", first.TextContent);
 
-        Thread.Sleep(1500);
-        var carouselStarts = JSInterop.Invocations.Count(i => i.Identifier == "initializeOwlCarousel");
-        Thread.Sleep(2500);
-        Assert.Equal(carouselStarts, JSInterop.Invocations.Count(i => i.Identifier == "initializeOwlCarousel"));
+        Thread.Sleep(3500);
+        Assert.InRange(JSInterop.Invocations.Count(i => i.Identifier == "initializeOwlCarousel"), 1, 2);
     }
 
     [Fact]

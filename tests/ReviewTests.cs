@@ -89,13 +89,13 @@ public class ReviewTests : AppContext
         var cut = Open("/institution/reviewspage/1");
         cut.WaitForAssertion(() => Assert.Contains("Har du søgt en IT-stilling hos", cut.Markup));
         cut.FindAll("button").Single(b => b.TextContent.Contains("Lav anmeldelse")).Click();
-        Assert.Equal("http://localhost/reviews/create/1", Navigation.Uri);
+        cut.WaitForAssertion(() => Assert.Equal("http://localhost/reviews/create/1", Navigation.Uri));
 
         await Get<IReviewService>().CreateReview(new ReviewVM { Title = "Min", InstitutionId = 1, ContributorId = me.Id, RatingId = 2, DatePosted = DateTime.Now, Comment = new() { ReviewCommentary = "<p>x</p>" } });
         var mine = Open("/institution/reviewspage/1");
         mine.WaitForAssertion(() => Assert.Contains("Du har allerede lavet en anmeldelse af denne institution", mine.Markup));
         mine.FindAll("button").Single(b => b.TextContent.Contains("Rediger")).Click();
-        Assert.Equal("http://localhost/reviews/edit/3", Navigation.Uri);
+        mine.WaitForAssertion(() => Assert.Equal("http://localhost/reviews/edit/3", Navigation.Uri));
     }
 
     [Fact]
